@@ -98,7 +98,7 @@ namespace Moosaic
 
             tempFrob = flickr.AuthGetFrob();
             string authUrl = flickr.AuthCalcUrl(tempFrob, AuthLevel.Write );
-            System.Diagnostics.Process.Start(authUrl);
+            Utils.OpenUrl(authUrl);
 
             if (MessageBox.Show("You will now be directed to an authentication page. \r\nPress OK when you have authorised your user", "Flickr Authorisation",
                   MessageBoxButtons.OK) != DialogResult.OK)
@@ -164,7 +164,7 @@ namespace Moosaic
                 setPicture(usersPhotos.PhotoCollection[value]); 
                 pictureNoVal = value;
                 setLeftMove(pictureNoVal > 0);
-                setRightMove(pictureNoVal < usersPhotos.PhotosPerPage - 1);
+                setRightMove(pictureNoVal < usersPhotos.PhotoCollection.Count - 1);
 
             }
         }
@@ -202,7 +202,7 @@ namespace Moosaic
 
         private void doHomepage()
         {
-            System.Diagnostics.Process.Start("http://www.sample-author.example/moosaic/");
+            Utils.OpenUrl("http://www.sample-author.example/moosaic/");
         }
 
         private void doMakeGrid()
