@@ -107,7 +107,7 @@ namespace Moosaic
             this.goRightToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.goRightToolStripButton.Name = "goRightToolStripButton";
             this.goRightToolStripButton.Size = new System.Drawing.Size(23, 22);
-            this.goRightToolStripButton.Text = "Previous Flickr Image";
+            this.goRightToolStripButton.Text = "Next Flickr Image";
             this.goRightToolStripButton.Click += new System.EventHandler(this.goRightToolStripButton_Click);
             // 
             // goLeftToolStripButton
@@ -118,7 +118,7 @@ namespace Moosaic
             this.goLeftToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.goLeftToolStripButton.Name = "goLeftToolStripButton";
             this.goLeftToolStripButton.Size = new System.Drawing.Size(23, 22);
-            this.goLeftToolStripButton.Text = "Next Flickr Image";
+            this.goLeftToolStripButton.Text = "Previous Flickr Image";
             this.goLeftToolStripButton.Click += new System.EventHandler(this.goLeftToolStripButton_Click);
             // 
             // editGridToolStripButton

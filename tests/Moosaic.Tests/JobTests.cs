@@ -52,7 +52,7 @@ namespace Moosaic.Tests
             {
                 Assert.Equal("Moosaic", main.Text);
                 Assert.Equal(new[] { "File", "Flickr", "Help" }, Part<MenuStrip>(main, "menuStrip1").Items.Cast<ToolStripItem>().Select(item => item.Text));
-                Assert.Equal(new[] { "Abort", "Flickr User", user, "Load Flickr Images", "Previous Flickr Image", "Next Flickr Image", "Edit Grid" },
+                Assert.Equal(new[] { "Abort", "Flickr User", user, "Load Flickr Images", "Next Flickr Image", "Previous Flickr Image", "Edit Grid" },
                     Part<ToolStrip>(main, "toolStrip1").Items.Cast<ToolStripItem>().Select(item => item.Text));
                 main.Close();
             });
