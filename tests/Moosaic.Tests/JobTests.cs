@@ -302,7 +302,7 @@ namespace Moosaic.Tests
 
         /// <summary>
         /// Runs an action while a WinForms timer answers each window that it shows, in turn: a modal window
-        /// blocks the test's thread. The text of each message box is kept; a window with no answer left is closed.
+        /// blocks the test's thread. The text of each message box is kept; a window with no answer left fails the test.
         /// </summary>
         private void Answering(Action action, params Action<Form>[] answers)
         {
@@ -322,7 +322,7 @@ namespace Moosaic.Tests
                         {
                             messages.Add(form.Text + ": " + text.GetValue(form));
                         }
-                        Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : unexpected => unexpected.Close();
+                        Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : unexpected => throw new InvalidOperationException("Nothing answers " + unexpected.Text);
                         form.BeginInvoke((MethodInvoker)delegate
                         {
                             try
