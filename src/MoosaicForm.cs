@@ -29,7 +29,7 @@ namespace Moosaic
             if (!connected)
             {
                 MessageBox.Show("No network connection.", "Flickr Moosaic");
-                Application.Exit();
+                Environment.Exit(0);
             }
             if (SetupUser())
             {

@@ -467,6 +467,11 @@ namespace Moosaic
 
 			int LzoomToolDialogSafeImageWidth = (int)(subGridW + 0.5f);
 			int LzoomToolDialogSafeImageHeight = (int)(subGridW / aspectRatio + 0.5f);
+			if (LzoomToolDialogSafeImageWidth < 1 || LzoomToolDialogSafeImageHeight < 1)
+			{
+				MessageBox.Show("The grid is too small to cut into tiles.", "Moosaic Grid");
+				return;
+			}
 
 			Bitmap SAVEImage = new Bitmap(LzoomToolDialogSafeImageWidth, LzoomToolDialogSafeImageHeight);
 			Bitmap PreviewImage = new Bitmap(LzoomToolDialogSafeImageWidth * xTilesValue, LzoomToolDialogSafeImageHeight * yTilesValue);

@@ -196,6 +196,11 @@ namespace Moosaic.Tests
                         Part<ToolStripItem>(grid, "saveToolStripButton").PerformClick();
                         Assert.Empty(Directory.GetFiles(folder, "*.txt"));
                         Part<ToolStripItem>(grid, "saveToolStripButton").PerformClick();
+
+                        PictureBox picture = Part<PictureBox>(grid, "gridPictureBox");
+                        Mouse(picture, "MouseDown", 599, 399);
+                        Mouse(picture, "MouseMove", 0, 0);
+                        Part<ToolStripItem>(grid, "saveToolStripButton").PerformClick();
                         grid.Close();
                     }),
                     Answer<PreviewForm>(preview => Part<Button>(preview, "cancelButton").PerformClick()),
@@ -203,7 +208,9 @@ namespace Moosaic.Tests
                     {
                         Assert.Equal(new Size(898, 180), preview.Image.Size);
                         Part<Button>(preview, "uploadButton").PerformClick();
-                    }));
+                    }),
+                    Ok);
+                Assert.Equal(new[] { "Moosaic Grid: The grid is too small to cut into tiles." }, messages);
 
                 string[] tiles = Directory.GetFiles(folder, "*.txt").OrderBy(about => File.ReadAllLines(about)[0]).ToArray();
                 Assert.Equal(new[] { "new : 00", "Moosaic tile 00 with tag " + tag, tag, "public=False family=True friend=True" }, File.ReadAllLines(tiles[0]));
