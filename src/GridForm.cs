@@ -465,20 +465,20 @@ namespace Moosaic
 			float subGridW = gridWidthValue * ratio;
 			float subGridH = gridHeightValue * ratio;
 
-			int LzoomToolDialogSafeImageWidth = (int)(subGridW + 0.5f);
-			int LzoomToolDialogSafeImageHeight = (int)(subGridW / aspectRatio + 0.5f);
-			if (LzoomToolDialogSafeImageWidth < 1 || LzoomToolDialogSafeImageHeight < 1)
+			int tileWidth = (int)(subGridW + 0.5f);
+			int tileHeight = (int)(subGridW / aspectRatio + 0.5f);
+			if (tileWidth < 1 || tileHeight < 1)
 			{
 				MessageBox.Show("The grid is too small to cut into tiles.", "Moosaic Grid");
 				return;
 			}
 
-			Bitmap SAVEImage = new Bitmap(LzoomToolDialogSafeImageWidth, LzoomToolDialogSafeImageHeight);
-			Bitmap PreviewImage = new Bitmap(LzoomToolDialogSafeImageWidth * xTilesValue, LzoomToolDialogSafeImageHeight * yTilesValue);
+			Bitmap tileImage = new Bitmap(tileWidth, tileHeight);
+			Bitmap PreviewImage = new Bitmap(tileWidth * xTilesValue, tileHeight * yTilesValue);
 
-			Rectangle sourceRectangle = new Rectangle(0, 0, LzoomToolDialogSafeImageWidth, LzoomToolDialogSafeImageHeight);
+			Rectangle sourceRectangle = new Rectangle(0, 0, tileWidth, tileHeight);
 			Rectangle destRectangle = new Rectangle(0,0, (int)(subGridW + 0.5f), (int)(subGridH + 0.5f));
-			Rectangle previewRectangle = new Rectangle(0,0,LzoomToolDialogSafeImageWidth,LzoomToolDialogSafeImageHeight);
+			Rectangle previewRectangle = new Rectangle(0,0,tileWidth,tileHeight);
 
 			// Draw to preview image
 
@@ -488,8 +488,8 @@ namespace Moosaic
 				{
 					destRectangle.X = (int)((float)i * subGridW + subGridX + 0.5f);
 					destRectangle.Y = (int)((float)j * subGridH + subGridY + 0.5f);
-					previewRectangle.X = LzoomToolDialogSafeImageWidth * i;
-					previewRectangle.Y = LzoomToolDialogSafeImageHeight * j;
+					previewRectangle.X = tileWidth * i;
+					previewRectangle.Y = tileHeight * j;
 
 					Graphics g2 = Graphics.FromImage(PreviewImage);
 					try
@@ -553,7 +553,7 @@ namespace Moosaic
 					destRectangle.Y = (int)((float)j * subGridH + subGridY + 0.5f);
 					
 					Application.DoEvents();
-					Graphics g1 = Graphics.FromImage(SAVEImage);
+					Graphics g1 = Graphics.FromImage(tileImage);
 					try
 					{
 						g1.DrawImage(originalImage,sourceRectangle,destRectangle,GraphicsUnit.Pixel);
@@ -563,7 +563,7 @@ namespace Moosaic
 							Cursor = Cursors.WaitCursor;
 							
 							tempFileName = Settings.TempFileDir + "\\tile" + i + j  + ".jpg";
-							SAVEImage.Save(tempFileName);
+							tileImage.Save(tempFileName);
 							if (flickrLive)
 							{
 								photoID = flickr.UploadPicture(tempFileName, photoTitle + " : " + i + j, "Moosaic tile " + i + j + " with tag " + tagList,
