@@ -12,7 +12,7 @@ namespace Moosaic
 	{
 		private static int imageWidth = 70;
 		private static int imageHeight = 28;
-		private float aspectRatio = (float)imageWidth / (float)imageHeight;
+		private float aspectRatio = (float)imageWidth / imageHeight;
 		private int maxWidth=600;
 		private string photoTitle;
 		private string moosaicImageFilename;
@@ -164,8 +164,8 @@ namespace Moosaic
 					safeImage = originalImage;
 				}else
 				{
-					float aspectRatio = (float)originalImage.Width / (float)originalImage.Height;
-					int newHeight = (int)((float)maxWidth / aspectRatio);
+					float aspectRatio = (float)originalImage.Width / originalImage.Height;
+					int newHeight = (int)(maxWidth / aspectRatio);
 
 					Size resizeTarget = new Size(maxWidth,newHeight);
 
@@ -368,8 +368,8 @@ namespace Moosaic
 				gridInfoLabel.Text = (xTilesValue * yTilesValue).ToString() + " tiles";
 			}
 
-				gridWidthValue = (float)(gridBXValue - gridXValue) / (float)xTilesValue;
-				gridHeightValue = (float)(gridBYValue - gridYValue) / (float)yTilesValue;
+				gridWidthValue = (float)(gridBXValue - gridXValue) / xTilesValue;
+				gridHeightValue = (float)(gridBYValue - gridYValue) / yTilesValue;
 
 			Graphics g = Graphics.FromImage(gridImage);
 			try
@@ -392,8 +392,8 @@ namespace Moosaic
 				g.FillRectangle(Brushes.White,topLeftHandle);
 				g.DrawRectangle(Pens.Black,topLeftHandle);
 
-				botomRightHandle.X = (int)(gridXValue  + (float)xTilesValue * gridWidthValue - handleWidth);
-				botomRightHandle.Y = (int)(gridYValue  + (float)yTilesValue * gridHeightValue - handleHeight);
+				botomRightHandle.X = (int)(gridXValue  + xTilesValue * gridWidthValue - handleWidth);
+				botomRightHandle.Y = (int)(gridYValue  + yTilesValue * gridHeightValue - handleHeight);
 				botomRightHandle.Width = handleWidth + handleWidth;
 				botomRightHandle.Height = handleHeight + handleHeight;
 				g.FillRectangle(Brushes.Black,botomRightHandle);
@@ -459,9 +459,9 @@ namespace Moosaic
 		private void doSaveToolStrip()
 		{
 			// Get cursor values
-			float ratio = (float)originalImage.Width / (float)safeImage.Width;
-			float subGridX = (float)gridXValue * ratio;
-			float subGridY = (float)gridYValue * ratio;
+			float ratio = (float)originalImage.Width / safeImage.Width;
+			float subGridX = gridXValue * ratio;
+			float subGridY = gridYValue * ratio;
 			float subGridW = gridWidthValue * ratio;
 			float subGridH = gridHeightValue * ratio;
 
@@ -486,8 +486,8 @@ namespace Moosaic
 			{
 				for (int j=0; j < yTilesValue; j++)
 				{
-					destRectangle.X = (int)((float)i * subGridW + subGridX + 0.5f);
-					destRectangle.Y = (int)((float)j * subGridH + subGridY + 0.5f);
+					destRectangle.X = (int)(i * subGridW + subGridX + 0.5f);
+					destRectangle.Y = (int)(j * subGridH + subGridY + 0.5f);
 					previewRectangle.X = tileWidth * i;
 					previewRectangle.Y = tileHeight * j;
 
@@ -545,12 +545,12 @@ namespace Moosaic
 			{
 				for (int j=0; j < yTilesValue; j++)
 				{
-					uploadProgressBar.Value =  (int) (((float)currentMosaic / (float)totalMosaics) * 100f);
+					uploadProgressBar.Value =  (int) (((float)currentMosaic / totalMosaics) * 100f);
 					currentMosaic++;
 
 					
-					destRectangle.X = (int)((float)i * subGridW + subGridX + 0.5f);
-					destRectangle.Y = (int)((float)j * subGridH + subGridY + 0.5f);
+					destRectangle.X = (int)(i * subGridW + subGridX + 0.5f);
+					destRectangle.Y = (int)(j * subGridH + subGridY + 0.5f);
 					
 					Application.DoEvents();
 					Graphics g1 = Graphics.FromImage(tileImage);
