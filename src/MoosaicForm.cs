@@ -24,9 +24,7 @@ namespace Moosaic
         public MoosaicForm()
         {
             InitializeComponent();
-            Microsoft.VisualBasic.Devices.Network n = new Microsoft.VisualBasic.Devices.Network();
-            bool connected = n.IsAvailable;
-            if (!connected)
+            if (!new Microsoft.VisualBasic.Devices.Network().IsAvailable)
             {
                 MessageBox.Show("No network connection.", "Flickr Moosaic");
                 Environment.Exit(0);
@@ -212,7 +210,7 @@ namespace Moosaic
 
             Image resultImage = Utils.GetImageFromUrl(resultLargePhotoUrl);
             GridForm DrawForm = new GridForm((Bitmap)resultImage, resultTitle, Settings.TempFileDir + "\\moosaic", flickr,toolStripTextBox1.Text);
-            DialogResult dialogResult = DrawForm.ShowDialog();
+            DrawForm.ShowDialog();
 
         }
               
