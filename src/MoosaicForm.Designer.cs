@@ -29,7 +29,7 @@ namespace Moosaic
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.abortToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.userToolStripLabel = new System.Windows.Forms.ToolStripLabel();
-            this.toolStripTextBox1 = new System.Windows.Forms.ToolStripTextBox();
+            this.userToolStripTextBox = new System.Windows.Forms.ToolStripTextBox();
             this.FlickrLoadToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.goRightToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.goLeftToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -58,7 +58,7 @@ namespace Moosaic
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.abortToolStripButton,
             this.userToolStripLabel,
-            this.toolStripTextBox1,
+            this.userToolStripTextBox,
             this.FlickrLoadToolStripButton,
             this.goRightToolStripButton,
             this.goLeftToolStripButton,
@@ -84,10 +84,10 @@ namespace Moosaic
             this.userToolStripLabel.Size = new System.Drawing.Size(56, 22);
             this.userToolStripLabel.Text = "Flickr User";
             // 
-            // toolStripTextBox1
+            // userToolStripTextBox
             // 
-            this.toolStripTextBox1.Name = "toolStripTextBox1";
-            this.toolStripTextBox1.Size = new System.Drawing.Size(100, 25);
+            this.userToolStripTextBox.Name = "userToolStripTextBox";
+            this.userToolStripTextBox.Size = new System.Drawing.Size(100, 25);
             // 
             // FlickrLoadToolStripButton
             // 
@@ -272,7 +272,7 @@ namespace Moosaic
 
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripLabel userToolStripLabel;
-        private System.Windows.Forms.ToolStripTextBox toolStripTextBox1;
+        private System.Windows.Forms.ToolStripTextBox userToolStripTextBox;
         private System.Windows.Forms.ToolStripButton abortToolStripButton;
         private System.Windows.Forms.ToolStripButton FlickrLoadToolStripButton;
         private System.Windows.Forms.ToolStripButton goRightToolStripButton;

@@ -52,7 +52,7 @@ namespace Moosaic
                     flickr = new Flickr(Settings.FlickrAPIKey, Settings.SharedSecret, Settings.FlickrAuthToken);
 
                     Auth auth = flickr.AuthCheckToken(Settings.FlickrAuthToken);
-                    toolStripTextBox1.Text = auth.User.Username;
+                    userToolStripTextBox.Text = auth.User.Username;
                     return true;
                 }
                 catch (FlickrException exception)
@@ -67,8 +67,8 @@ namespace Moosaic
         {
             try
             {
-                user = flickr.PeopleFindByUsername(toolStripTextBox1.Text);
-                userName = toolStripTextBox1.Text;
+                user = flickr.PeopleFindByUsername(userToolStripTextBox.Text);
+                userName = userToolStripTextBox.Text;
             }
             catch (FlickrException e)
             {
@@ -118,7 +118,7 @@ namespace Moosaic
 
                     flickr.ApiToken = auth.Token;
 
-                    toolStripTextBox1.Text = auth.User.Username;
+                    userToolStripTextBox.Text = auth.User.Username;
                     return true;
                 }
                 catch (FlickrException exception)
@@ -209,7 +209,7 @@ namespace Moosaic
             if (resultPhotoID == null) return;
 
             Image resultImage = Utils.GetImageFromUrl(resultLargePhotoUrl);
-            GridForm DrawForm = new GridForm((Bitmap)resultImage, resultTitle, Settings.TempFileDir + "\\moosaic", flickr,toolStripTextBox1.Text);
+            GridForm DrawForm = new GridForm((Bitmap)resultImage, resultTitle, Settings.TempFileDir + "\\moosaic", flickr,userToolStripTextBox.Text);
             DrawForm.ShowDialog();
 
         }

@@ -73,7 +73,7 @@ namespace Moosaic.Tests
                 Properties.Settings.Default.Reload();
                 Assert.Equal(user, new Flickr("", "").AuthCheckToken(Settings.FlickrAuthToken).User.Username);
                 Assert.Equal(user, Properties.Settings.Default.FlickrUserName);
-                Assert.Equal(user, Part<ToolStripItem>(form, "toolStripTextBox1").Text);
+                Assert.Equal(user, Part<ToolStripItem>(form, "userToolStripTextBox").Text);
                 Assert.Equal(PhotoUrl(user, "new.png"), Preview(form));
             }
         }
@@ -83,14 +83,14 @@ namespace Moosaic.Tests
         {
             using (MoosaicForm form = Start())
             {
-                Assert.Equal(user, Part<ToolStripItem>(form, "toolStripTextBox1").Text);
+                Assert.Equal(user, Part<ToolStripItem>(form, "userToolStripTextBox").Text);
                 Assert.Equal(PhotoUrl(user, "new.png"), Preview(form));
             }
             Settings.FlickrAuthToken = "made-up";
             using (MoosaicForm form = Start(Ok))
             {
                 Assert.Equal(new[] { "Flickr User Authentication: You have not been authenticated : Invalid auth token" }, messages);
-                Assert.Equal("", Part<ToolStripItem>(form, "toolStripTextBox1").Text);
+                Assert.Equal("", Part<ToolStripItem>(form, "userToolStripTextBox").Text);
                 Assert.Null(Preview(form));
             }
         }
@@ -100,11 +100,11 @@ namespace Moosaic.Tests
         {
             using (MoosaicForm form = Start())
             {
-                Part<ToolStripItem>(form, "toolStripTextBox1").Text = "alice";
+                Part<ToolStripItem>(form, "userToolStripTextBox").Text = "alice";
                 Click(form, "FlickrLoadToolStripButton")();
                 Assert.Equal(PhotoUrl("alice", "cat.png"), Preview(form));
 
-                Part<ToolStripItem>(form, "toolStripTextBox1").Text = "nobody";
+                Part<ToolStripItem>(form, "userToolStripTextBox").Text = "nobody";
                 Answering(Click(form, "loadFlickrImagesToolStripMenuItem"), Ok);
                 Assert.Equal(new[] { ": User not found" }, messages);
                 Assert.Equal(PhotoUrl("alice", "cat.png"), Preview(form));
